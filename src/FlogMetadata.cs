@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ao.C;
-using Ao.Persist;
-using Ao.Pri;
 
 namespace Ixvera.Ctlrsvc.Flog
 {
