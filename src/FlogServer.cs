@@ -1950,9 +1950,8 @@ namespace Ixvera.Ctlrsvc.Flog
         public void UnregisterCallback()
         {
             Dus.Trace2("", "UnregisterCallback");
-            // After this, notifications that are already scheduled may still run. A callback field
-            // that is null when a scheduled notification executes would throw inside that
-            // delegate.
+            // Notifications that are already scheduled still run, but find the field null and
+            // notify nobody.
             mFlogCallback = null;
         }
 
@@ -1989,14 +1988,14 @@ namespace Ixvera.Ctlrsvc.Flog
                 });
                 // The callback is checked when the event is queued, but the field is read again
                 // when the delegate runs. If UnregisterCallback runs in between, the delegate
-                // finds null.
+                // finds null and notifies nobody.
                 if (mFlogCallback != null)
                 {
                     mActiveObject.Schedule(delegate ()
                     {
                         // The callback receives the original typed arguments, not the string list
                         // sent to the log processor.
-                        mFlogCallback.CallbackLogSheetInfo(jobFileName, jobId, jobCount, sheetInJobCount, copyCount, sheetInCopyCount, ceiRequestId, ceiSessionId, ceiRequestStatus);
+                        mFlogCallback?.CallbackLogSheetInfo(jobFileName, jobId, jobCount, sheetInJobCount, copyCount, sheetInCopyCount, ceiRequestId, ceiSessionId, ceiRequestStatus);
                     });
                 }
             }
@@ -2024,7 +2023,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogServiceAction(action, state, testMri, testName, testType);
+                        mFlogCallback?.CallbackLogServiceAction(action, state, testMri, testName, testType);
                     });
                 }
             }
@@ -2064,7 +2063,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogError(errorCode, mri, type, errorDetails, dateTimeOfOccurrence, counter, jobMediaInfoAvailable, mediaName, mediaType, mediaWidth, mediaHeight, mediaWeight, mediaColor, punchCount, tabInclusive, insert, cycleLength);
+                        mFlogCallback?.CallbackLogError(errorCode, mri, type, errorDetails, dateTimeOfOccurrence, counter, jobMediaInfoAvailable, mediaName, mediaType, mediaWidth, mediaHeight, mediaWeight, mediaColor, punchCount, tabInclusive, insert, cycleLength);
                     });
                 }
             }
@@ -2086,7 +2085,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogAlertLight(alertLightState);
+                        mFlogCallback?.CallbackLogAlertLight(alertLightState);
                     });
                 }
             }
@@ -2108,7 +2107,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogScalableRipChangeOfConfiguration(changes);
+                        mFlogCallback?.CallbackLogScalableRipChangeOfConfiguration(changes);
                     });
                 }
             }
@@ -2145,7 +2144,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogRipPerformance(jobId, jobInputId, ripType, jobSize, spoolTime, emulationType, pages, size, resolutionX, resolutionY, totalTime, ripTime, perceivedRipTime, normalizedRipTime);
+                        mFlogCallback?.CallbackLogRipPerformance(jobId, jobInputId, ripType, jobSize, spoolTime, emulationType, pages, size, resolutionX, resolutionY, totalTime, ripTime, perceivedRipTime, normalizedRipTime);
                     });
                 }
             }
@@ -2173,7 +2172,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogVdpDeliversetsPerRecord(bundleId, jobInputId, maxDeliversetsPerRecord, pagesPerRecord, minPagesPerRecord, maxPagesPerRecord, copies);
+                        mFlogCallback?.CallbackLogVdpDeliversetsPerRecord(bundleId, jobInputId, maxDeliversetsPerRecord, pagesPerRecord, minPagesPerRecord, maxPagesPerRecord, copies);
                     });
                 }
             }
@@ -2205,7 +2204,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogJobScheduler(jobId, bundleId, jobInputId, calculatedTime, realTime, nrOfImages, nrOfPlexitySwitches, nrOfSizeSwitches, nrOfColorSwitches, nrOfTemperatureSwitches, nrOfPrcSpdSwitches);
+                        mFlogCallback?.CallbackLogJobScheduler(jobId, bundleId, jobInputId, calculatedTime, realTime, nrOfImages, nrOfPlexitySwitches, nrOfSizeSwitches, nrOfColorSwitches, nrOfTemperatureSwitches, nrOfPrcSpdSwitches);
                     });
                 }
             }
@@ -2234,7 +2233,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogTpPerformance(jobId, jobInputId, emulationType, pages, size, resolutionX, resolutionY, totalTime);
+                        mFlogCallback?.CallbackLogTpPerformance(jobId, jobInputId, emulationType, pages, size, resolutionX, resolutionY, totalTime);
                     });
                 }
             }
@@ -2263,7 +2262,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogRuiConnection(agent, platform, viewportWidth, viewportHeight, screenWidth, screenHeight, nrOfConnectedPrinters, language);
+                        mFlogCallback?.CallbackLogRuiConnection(agent, platform, viewportWidth, viewportHeight, screenWidth, screenHeight, nrOfConnectedPrinters, language);
                     });
                 }
             }
@@ -2285,7 +2284,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogRuiForwardJob(host);
+                        mFlogCallback?.CallbackLogRuiForwardJob(host);
                     });
                 }
             }
@@ -2313,7 +2312,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogRuiSubmitJob(isAdvanced, printerId, nofCopies, queueName, jobName, awfName, generateTicket);
+                        mFlogCallback?.CallbackLogRuiSubmitJob(isAdvanced, printerId, nofCopies, queueName, jobName, awfName, generateTicket);
                     });
                 }
             }
@@ -2338,7 +2337,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogRuiDragAndDrop(numberOfFiles, fileName, printerId, queueName);
+                        mFlogCallback?.CallbackLogRuiDragAndDrop(numberOfFiles, fileName, printerId, queueName);
                     });
                 }
             }
@@ -2361,7 +2360,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogPpmlJobCreator(creatorName, hasError);
+                        mFlogCallback?.CallbackLogPpmlJobCreator(creatorName, hasError);
                     });
                 }
             }
@@ -2411,7 +2410,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogDpColorSettings(jobRipId, jobReceptionId, JobInputId, jobName, pageNumber, mediaFamily, outputProfile, simulationProfile, paperSimulation, deviceRgbInputProfile, deviceRgbRenderIntent, overruleRgbProfile, deviceCmykInputProfile, deviceCmykRenderIntent, overruleCmykProfile, spotColorMatching, blackAndWhite, blackPreservation, cmykSaturationIntentIccCompliant, pdfOverprintSimulation, pdfxOutputIntent, forceBlackOverprint, imageSmoothing, imageMoireReduction, blackPointCompensation);
+                        mFlogCallback?.CallbackLogDpColorSettings(jobRipId, jobReceptionId, JobInputId, jobName, pageNumber, mediaFamily, outputProfile, simulationProfile, paperSimulation, deviceRgbInputProfile, deviceRgbRenderIntent, overruleRgbProfile, deviceCmykInputProfile, deviceCmykRenderIntent, overruleCmykProfile, spotColorMatching, blackAndWhite, blackPreservation, cmykSaturationIntentIccCompliant, pdfOverprintSimulation, pdfxOutputIntent, forceBlackOverprint, imageSmoothing, imageMoireReduction, blackPointCompensation);
                     });
                 }
             }
@@ -2453,7 +2452,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogTpColorSettings(jobRipId, jobReceptionId, jobInputId, jobName, setupName, pageNumber, mediaFamily, outputProfile, simulationProfile, paperSimulation, defaultRgbInputProfile, defaultCmykInputProfile, defaultRenderIntent, blackAndWhite, ignoreTonerTransferCurve, ignoreEmbeddedOutputProfile, blackPreservation, pdfAllToBlack, pdfOverprintSimulation, blackPointCompensation, micrMode);
+                        mFlogCallback?.CallbackLogTpColorSettings(jobRipId, jobReceptionId, jobInputId, jobName, setupName, pageNumber, mediaFamily, outputProfile, simulationProfile, paperSimulation, defaultRgbInputProfile, defaultCmykInputProfile, defaultRenderIntent, blackAndWhite, ignoreTonerTransferCurve, ignoreEmbeddedOutputProfile, blackPreservation, pdfAllToBlack, pdfOverprintSimulation, blackPointCompensation, micrMode);
                     });
                 }
             }
@@ -2475,7 +2474,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogJmfEnabled(enabled);
+                        mFlogCallback?.CallbackLogJmfEnabled(enabled);
                     });
                 }
             }
@@ -2499,7 +2498,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogJmfSubmitJob(senderId, agentName, agentVersion);
+                        mFlogCallback?.CallbackLogJmfSubmitJob(senderId, agentName, agentVersion);
                     });
                 }
             }
@@ -2524,7 +2523,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogJmfKnownDevices(senderId, agentName, agentVersion, jmfVersion);
+                        mFlogCallback?.CallbackLogJmfKnownDevices(senderId, agentName, agentVersion, jmfVersion);
                     });
                 }
             }
@@ -2572,7 +2571,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogMediaColorCalibration(mediaFamily, frontMeasurementsStripe1, frontMeasurementsStripe2, frontMeasurementsStripe3, frontMeasurementsStripe4, backMeasurementsStripe1, backMeasurementsStripe2, backMeasurementsStripe3, backMeasurementsStripe4, frontLabCyan, frontLabMagenta, frontLabYellow, frontLabBlack, backLabCyan, backLabMagenta, backLabYellow, backLabBlack, frontDtwCyan, frontDtwMagenta, frontDtwYellow, frontDtwBlack, backDtwCyan, backDtwMagenta, backDtwYellow, backDtwBlack);
+                        mFlogCallback?.CallbackLogMediaColorCalibration(mediaFamily, frontMeasurementsStripe1, frontMeasurementsStripe2, frontMeasurementsStripe3, frontMeasurementsStripe4, backMeasurementsStripe1, backMeasurementsStripe2, backMeasurementsStripe3, backMeasurementsStripe4, frontLabCyan, frontLabMagenta, frontLabYellow, frontLabBlack, backLabCyan, backLabMagenta, backLabYellow, backLabBlack, frontDtwCyan, frontDtwMagenta, frontDtwYellow, frontDtwBlack, backDtwCyan, backDtwMagenta, backDtwYellow, backDtwBlack);
                     });
                 }
             }
@@ -2595,7 +2594,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogSystemState(systemState, systemReason);
+                        mFlogCallback?.CallbackLogSystemState(systemState, systemReason);
                     });
                 }
             }
@@ -2617,7 +2616,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogSystemMode(systemMode);
+                        mFlogCallback?.CallbackLogSystemMode(systemMode);
                     });
                 }
             }
@@ -2640,7 +2639,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogCounterInfo(counterId, counterIdValue);
+                        mFlogCallback?.CallbackLogCounterInfo(counterId, counterIdValue);
                     });
                 }
             }
@@ -2677,7 +2676,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback.CallbackLogJobProgress(jobId, submissionTime, jobState, mediaName, mediaType, mediaWidth, mediaHeight, mediaWeight, mediaColor, punchCount, tabInclusive, insert, cycleLength, sheetCount);
+                        mFlogCallback?.CallbackLogJobProgress(jobId, submissionTime, jobState, mediaName, mediaType, mediaWidth, mediaHeight, mediaWeight, mediaColor, punchCount, tabInclusive, insert, cycleLength, sheetCount);
                     });
                 }
             }

@@ -267,6 +267,7 @@ namespace Ixvera.Ctlrsvc.Flog
         if (mTcpClient == null || !mTcpClient.Connected)
         {
           try {
+            mTcpClient?.Close();
             mTcpClient = new TcpClient(mHost, mPort);
             mTcpClient.SendTimeout = 3000;
             mTcpClient.NoDelay = true;
@@ -325,6 +326,8 @@ namespace Ixvera.Ctlrsvc.Flog
     private void processDisconnect()
     {
       mPriState = PriStates.Disconnected;
+      // Closes the connection, so the next Connect opens a new one to its host and port.
+      mTcpClient?.Close();
       // Forces table definitions to be resent after the next Connect.
       mLogState = LogStates.PreparingMetadata;
     }
@@ -354,8 +357,12 @@ namespace Ixvera.Ctlrsvc.Flog
       mPort = port;
       mTableOptions = tableOptions;
       // Settings are stored before the state changes so the scheduled processing sees the new
-      // host, port and options.
-      mPriState = PriStates.Connected;
+      // host, port and options. The state changes on the active object, after any Disconnect
+      // scheduled before.
+      mActiveObject.Schedule(delegate ()
+      {
+        mPriState = PriStates.Connected;
+      });
       mActiveObject.Schedule(processFunctionalLogging);
     }
 

@@ -121,6 +121,17 @@ namespace Ixvera.Ctlrsvc.Flog.Tests
             flog.UnregisterCallback();
             flog.LogAlertLight(AlertLightState.On);
             Assert.Null(((RecordingCallback)callback).Next(1000));
+
+            // A notification queued before UnregisterCallback runs after it and notifies nobody.
+            RecordingCallback recorder = (RecordingCallback)callback;
+            flog.RegisterCallback(callback);
+            recorder.Gate.Reset();
+            flog.LogAlertLight(AlertLightState.On);
+            Assert.Equal("CallbackLogAlertLight", recorder.Next().Item1);
+            flog.LogAlertLight(AlertLightState.Off);
+            flog.UnregisterCallback();
+            recorder.Gate.Set();
+            Assert.Null(recorder.Next(1000));
         }
 
         [Fact]
@@ -188,6 +199,23 @@ namespace Ixvera.Ctlrsvc.Flog.Tests
             flog.LogSystemMode(SystemModeSystemModeType.Service);
             Assert.Null(log.Next(1000));
             Assert.True(server.RequestConnect());
+            // a new connection, so the tables come again first
+            log.Tables();
+            Assert.Equal("@LOGGING,ref=31,values=Service", log.Next());
+
+            // A Connect that follows a Disconnect still queued on the active object stays connected.
+            IFlogCallback callback = DispatchProxy.Create<IFlogCallback, RecordingCallback>();
+            RecordingCallback recorder = (RecordingCallback)callback;
+            flog.RegisterCallback(callback);
+            recorder.Gate.Reset();
+            flog.LogSystemMode(SystemModeSystemModeType.Normal);
+            Assert.NotNull(recorder.Next());
+            Assert.True(server.RequestDisconnect());
+            Assert.True(server.RequestConnect());
+            recorder.Gate.Set();
+            Assert.Equal("@LOGGING,ref=31,values=Normal", log.Next());
+            log.Tables();
+            flog.LogSystemMode(SystemModeSystemModeType.Service);
             Assert.Equal("@LOGGING,ref=31,values=Service", log.Next());
         }
     }

@@ -117,15 +117,18 @@ namespace Ixvera.Ctlrsvc.Flog.Tests
     }
 
     /// <summary>
-    /// A subscriber that records each notification with its typed arguments.
+    /// A subscriber that records each notification with its typed arguments; while its gate is
+    /// closed, a notification holds the module's active object until the gate opens.
     /// </summary>
     public class RecordingCallback : DispatchProxy
     {
         public readonly BlockingCollection<Tuple<string, object[]>> Calls = new BlockingCollection<Tuple<string, object[]>>();
+        public readonly ManualResetEventSlim Gate = new ManualResetEventSlim(true);
 
         protected override object Invoke(MethodInfo method, object[] args)
         {
             Calls.Add(Tuple.Create(method.Name, args));
+            Gate.Wait();
             return null;
         }
 
