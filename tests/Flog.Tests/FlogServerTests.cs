@@ -110,20 +110,20 @@ namespace Ixvera.Ctlrsvc.Flog.Tests
             Start(log.Port);
             IFlog flog = FlogConnector.Connect();
             IFlogCallback callback = DispatchProxy.Create<IFlogCallback, RecordingCallback>();
+            RecordingCallback recorder = (RecordingCallback)callback;
             flog.RegisterCallback(callback);
             Assert.Throws<InvalidOperationException>(() => flog.RegisterCallback(callback));
 
             flog.LogRipPerformance(7, 3, RipPerformanceRipType.PreRip, 123456789012L, 40, RipPerformanceEmulationType.PDF, 12, "A4", 600, 600, 900, 700, 650, 680);
-            var call = ((RecordingCallback)callback).Next();
+            var call = recorder.Next();
             Assert.Equal("CallbackLogRipPerformance", call.Item1);
             Assert.Equal(new object[] { 7, 3, RipPerformanceRipType.PreRip, 123456789012L, 40, RipPerformanceEmulationType.PDF, 12, "A4", 600, 600, 900, 700, 650, 680 }, call.Item2);
 
             flog.UnregisterCallback();
             flog.LogAlertLight(AlertLightState.On);
-            Assert.Null(((RecordingCallback)callback).Next(1000));
+            Assert.Null(recorder.Next(1000));
 
             // A notification queued before UnregisterCallback runs after it and notifies nobody.
-            RecordingCallback recorder = (RecordingCallback)callback;
             flog.RegisterCallback(callback);
             recorder.Gate.Reset();
             flog.LogAlertLight(AlertLightState.On);
