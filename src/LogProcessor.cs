@@ -117,51 +117,49 @@ namespace Ixvera.Ctlrsvc.Flog
       Dus.Assert(descriptor.arguments.Count == logValues.Count);
       // A line looks like "@LOGGING,ref=7,values=a;b;c" followed by a newline; values are joined
       // with ';' and no separator precedes the first.
-      string s = $"@LOGGING,ref={eventId},values=";
-      string text = "";
+      string line = $"@LOGGING,ref={eventId},values=";
+      string separator = "";
       for (int i = 0; i < logValues.Count; i++)
       {
-        string text2 = logValues[i];
+        string value = logValues[i];
         if (!mDisplaySensitiveData && descriptor.arguments[i].sensitive)
         {
           // Outside research mode a sensitive value is replaced by the decimal text of its string
           // hash, so the column still distinguishes values without showing them. On .NET Framework
           // the hash of equal strings is equal within a process, so repeated values stay
           // comparable in one log session.
-          text2 = Convert.ToString(text2.GetHashCode());
+          value = Convert.ToString(value.GetHashCode());
         }
-        s += text;
-        s += text2;
-        text = ";";
+        line += separator;
+        line += value;
+        separator = ";";
       }
-      s += "\n";
-      return s;
+      line += "\n";
+      return line;
     }
 
     private List<string> formatMetadata(string tableOptions)
     {
-      List<string> list = new List<string>();
+      List<string> tables = new List<string>();
       // A non-empty option string gets a trailing comma so it slots between name and path; an
       // empty one adds nothing.
-      string text = tableOptions == "" ? "" : tableOptions + ",";
-      foreach (KeyValuePair<int, EventDescriptor> current in mMetadata)
+      string options = tableOptions == "" ? "" : tableOptions + ",";
+      foreach (KeyValuePair<int, EventDescriptor> entry in mMetadata)
       {
-        int key = current.Key;
-        EventDescriptor value = current.Value;
-        string text2 = $"@TABLE,ref={key},name={value.name},{text}path=/controller,columns=";
-        string text3 = "";
-        foreach (ArgumentDescriptor current2 in value.arguments)
+        string table = $"@TABLE,ref={entry.Key},name={entry.Value.name},{options}path=/controller,columns=";
+        string separator = "";
+        foreach (ArgumentDescriptor argument in entry.Value.arguments)
         {
           // Each column is name, optional bracketed unit, then a type marker, e.g. "speed[mm/s]#";
           // columns are separated by ';'.
-          text2 += $"{text3}{current2.name}{formatUnit(current2.unit)}{formatType(current2.type)}";
-          text3 = ";";
+          table += $"{separator}{argument.name}{formatUnit(argument.unit)}{formatType(argument.type)}";
+          separator = ";";
         }
-        text2 += "\n";
-        list.Add(text2);
-        Dus.Trace2("Added log-table: " + text2);
+        table += "\n";
+        tables.Add(table);
+        Dus.Trace2("Added log-table: " + table);
       }
-      return list;
+      return tables;
     }
 
     private void retryConnection(string reason, int delayMs)
@@ -196,10 +194,10 @@ namespace Ixvera.Ctlrsvc.Flog
             // keeps the item for the next attempt.
             string tableData = mTableDataQueue.Peek();
             Dus.Trace2("Attempting to transmit the following table data: " + tableData);
-            byte[] array = Encoding.ASCII.GetBytes(tableData);
+            byte[] bytes = Encoding.ASCII.GetBytes(tableData);
 
             try {
-              mTcpClient.GetStream().Write(array, 0, array.Length);
+              mTcpClient.GetStream().Write(bytes, 0, bytes.Length);
               mTableDataQueue.Dequeue();
 
               mActiveObject.Schedule(processFunctionalLogging);
@@ -226,13 +224,13 @@ namespace Ixvera.Ctlrsvc.Flog
         case LogStates.ReadyToLog:
           if (mLogDataQueue.Count > 0)
           {
-            Tuple<int, List<string>> tuple = mLogDataQueue.Peek();
-            string text = formatLogdata(tuple.Item1, tuple.Item2);
-            Dus.Trace2("Attempting to transmit the following table data: " + text);
-            byte[] array2 = Encoding.ASCII.GetBytes(text);
+            Tuple<int, List<string>> logEntry = mLogDataQueue.Peek();
+            string logData = formatLogdata(logEntry.Item1, logEntry.Item2);
+            Dus.Trace2("Attempting to transmit the following table data: " + logData);
+            byte[] bytes = Encoding.ASCII.GetBytes(logData);
 
             try {
-              mTcpClient.GetStream().Write(array2, 0, array2.Length);
+              mTcpClient.GetStream().Write(bytes, 0, bytes.Length);
               mLogDataQueue.Dequeue();
 
               mActiveObject.Schedule(processFunctionalLogging);
@@ -277,8 +275,8 @@ namespace Ixvera.Ctlrsvc.Flog
             // Clears leftover definitions from an interrupted earlier connection so none are sent
             // twice.
             mTableDataQueue.Clear();
-            foreach (string current in this.formatMetadata(mTableOptions)) {
-              mTableDataQueue.Enqueue(current);
+            foreach (string table in formatMetadata(mTableOptions)) {
+              mTableDataQueue.Enqueue(table);
             }
             mActiveObject.Schedule(processFunctionalLogging);
           }
@@ -300,12 +298,11 @@ namespace Ixvera.Ctlrsvc.Flog
     private void processFunctionalLogging()
     {
       Dus.Trace2($"Processing functional logging. Pri2='{mPriState.ToString()}', LogState='{mLogState.ToString()}'");
-      PriStates priState = mPriState;
       // While disconnected, scheduled work is ignored but queued values are kept for a later
       // Connect.
-      if (priState != PriStates.Disconnected)
+      if (mPriState != PriStates.Disconnected)
       {
-        if (priState == PriStates.Connected)
+        if (mPriState == PriStates.Connected)
         {
           try
           {
@@ -344,10 +341,10 @@ namespace Ixvera.Ctlrsvc.Flog
 
       // Sensitive values are shown only when this variable equals "yes", case-insensitive; a
       // missing variable keeps them hidden.
-      string s = Environment.GetEnvironmentVariable("isInRandDMode");
-      if (s != null)
+      string randDMode = Environment.GetEnvironmentVariable("isInRandDMode");
+      if (randDMode != null)
       {
-        mDisplaySensitiveData = (s.ToLower() == "yes");
+        mDisplaySensitiveData = (randDMode.ToLower() == "yes");
       }
     }
 
