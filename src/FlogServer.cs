@@ -2366,7 +2366,7 @@ namespace Ixvera.Ctlrsvc.Flog
             }
         }
 
-        public void LogDpColorSettings(int jobRipId, int jobReceptionId, int JobInputId, string jobName, int pageNumber, string mediaFamily, string outputProfile, string simulationProfile, DpColorSettingsPaperSimulation paperSimulation, string deviceRgbInputProfile, Printqualitysettings.RenderingIntent deviceRgbRenderIntent, Printqualitysettings.OverruleEmbeddedProfileIntent overruleRgbProfile, string deviceCmykInputProfile, Printqualitysettings.RenderingIntent deviceCmykRenderIntent, Printqualitysettings.OverruleEmbeddedProfileIntent overruleCmykProfile, string spotColorMatching, string blackAndWhite, string blackPreservation, string cmykSaturationIntentIccCompliant, string pdfOverprintSimulation, string pdfxOutputIntent, Printqualitysettings.ForceBlackOverprint forceBlackOverprint, string imageSmoothing, Printqualitysettings.ImageMoireReduction imageMoireReduction, Printqualitysettings.BlackpointCompensation blackPointCompensation)
+        public void LogDpColorSettings(int jobRipId, int jobReceptionId, int jobInputId, string jobName, int pageNumber, string mediaFamily, string outputProfile, string simulationProfile, DpColorSettingsPaperSimulation paperSimulation, string deviceRgbInputProfile, Printqualitysettings.RenderingIntent deviceRgbRenderIntent, Printqualitysettings.OverruleEmbeddedProfileIntent overruleRgbProfile, string deviceCmykInputProfile, Printqualitysettings.RenderingIntent deviceCmykRenderIntent, Printqualitysettings.OverruleEmbeddedProfileIntent overruleCmykProfile, string spotColorMatching, string blackAndWhite, string blackPreservation, string cmykSaturationIntentIccCompliant, string pdfOverprintSimulation, string pdfxOutputIntent, Printqualitysettings.ForceBlackOverprint forceBlackOverprint, string imageSmoothing, Printqualitysettings.ImageMoireReduction imageMoireReduction, Printqualitysettings.BlackpointCompensation blackPointCompensation)
         {
             Dus.Trace2("", "LogDpColorSettings");
             if (mPersistClient.IsEnabled)
@@ -2374,9 +2374,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 List<string> logValues = new List<string>();
                 logValues.Add(jobRipId.ToString());
                 logValues.Add(jobReceptionId.ToString());
-                // The parameter JobInputId starts with a capital letter, unlike the others, but it
-                // is still added as the third value, matching the descriptor order.
-                logValues.Add(JobInputId.ToString());
+                logValues.Add(jobInputId.ToString());
                 logValues.Add(jobName.ToString());
                 logValues.Add(pageNumber.ToString());
                 logValues.Add(mediaFamily.ToString());
@@ -2410,7 +2408,7 @@ namespace Ixvera.Ctlrsvc.Flog
                 {
                     mActiveObject.Schedule(delegate ()
                     {
-                        mFlogCallback?.CallbackLogDpColorSettings(jobRipId, jobReceptionId, JobInputId, jobName, pageNumber, mediaFamily, outputProfile, simulationProfile, paperSimulation, deviceRgbInputProfile, deviceRgbRenderIntent, overruleRgbProfile, deviceCmykInputProfile, deviceCmykRenderIntent, overruleCmykProfile, spotColorMatching, blackAndWhite, blackPreservation, cmykSaturationIntentIccCompliant, pdfOverprintSimulation, pdfxOutputIntent, forceBlackOverprint, imageSmoothing, imageMoireReduction, blackPointCompensation);
+                        mFlogCallback?.CallbackLogDpColorSettings(jobRipId, jobReceptionId, jobInputId, jobName, pageNumber, mediaFamily, outputProfile, simulationProfile, paperSimulation, deviceRgbInputProfile, deviceRgbRenderIntent, overruleRgbProfile, deviceCmykInputProfile, deviceCmykRenderIntent, overruleCmykProfile, spotColorMatching, blackAndWhite, blackPreservation, cmykSaturationIntentIccCompliant, pdfOverprintSimulation, pdfxOutputIntent, forceBlackOverprint, imageSmoothing, imageMoireReduction, blackPointCompensation);
                     });
                 }
             }
