@@ -44,7 +44,7 @@ namespace Ixvera.Ctlrsvc.Flog
             mInnerData = mActiveObject.CreateInner<InnerData>(new InnerData());
             // The catalogue is filled in full before the log processor is created at the end of
             // the constructor, so the processor sees every event from the start.
-            mMetadata = new Dictionary<int, EventDescriptor> { };
+            mMetadata = new Dictionary<int, EventDescriptor>();
 
             // Event 10 has nine arguments, and LogSheetInfo adds exactly nine values in this
             // order. JobFileName is the only argument here marked sensitive.
